@@ -3,6 +3,7 @@ bin/FormEntry.dll: src/*.cs stubs/*.cs
 	mcs -t:library -out:$@ -r:System.Web -r:System.Configuration $^
 
 test: bin/FormEntry.dll
+	bash tests/run
 
 ROOT = $(CURDIR)
 
