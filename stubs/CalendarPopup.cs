@@ -14,7 +14,7 @@ namespace eWorld.UI
 
         public void RaisePostBackEvent(string eventArgument)
         {
-            PostedDate = Page.Request.Form[UniqueID];
+            PostedDate = Page.Request.Form[ClientID];
             if (PostedDate != "" && PostedDate != SelectedDate.ToString("dd/MM/yyyy"))
             {
                 SelectedDate = DateTime.ParseExact(PostedDate, "dd/MM/yyyy", null);
@@ -27,7 +27,7 @@ namespace eWorld.UI
 
         protected override void Render(HtmlTextWriter writer)
         {
-            writer.Write("<input name=\"{0}\" value=\"{1:dd/MM/yyyy}\" onchange=\"{2}\">", UniqueID, SelectedDate, Page.ClientScript.GetPostBackEventReference(this, ""));
+            writer.Write("<input name=\"{0}\" value=\"{1:dd/MM/yyyy}\" onchange=\"{2}\">", ClientID, SelectedDate, Page.ClientScript.GetPostBackEventReference(this, ""));
         }
     }
 }
