@@ -94,13 +94,13 @@ public class Ascx_FormEntry : System.Web.UI.UserControl
             // The reset happens only when the configured year is later than the current year, the
             // picked year differs from it, and the field's CommandArgument is not listed in
             // TglNotValidFields; a configured year equal to or before today's year never resets.
-            if (thang > DateTime.Now.Year && dt.Year != thang && list.IndexOf(((PopupControl)(CalendarPopup)sender).CommandArgument) == -1)
+            if (thang > DateTime.Now.Year && dt.Year != thang && list.IndexOf(((PopupControl)sender).CommandArgument) == -1)
             {
                 ((CalendarPopup)sender).PostedDate = DateTime.Now.ToString("dd/MM/yyyy");
                 ((CalendarPopup)sender).SelectedDate = DateTime.Now;
-                ((PopupControl)(CalendarPopup)sender).SelectedValue = DateTime.Now;
-                ((PopupControl)(CalendarPopup)sender).Text = DateTime.Now.ToString("dd/MM/yyyy");
-                ((PopupControl)(CalendarPopup)sender).Reset(DateTime.Now);
+                ((PopupControl)sender).SelectedValue = DateTime.Now;
+                ((PopupControl)sender).Text = DateTime.Now.ToString("dd/MM/yyyy");
+                ((PopupControl)sender).Reset(DateTime.Now);
 
                 // The picker is reset to today before the throw, so the reset stays in place when
                 // the error reaches the page.
