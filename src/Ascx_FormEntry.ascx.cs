@@ -104,8 +104,7 @@ public class Ascx_FormEntry : System.Web.UI.UserControl
 
                 // The picker is reset to today before the throw, so the reset stays in place when
                 // the error reaches the page.
-                Exception ex = new Exception("Tanggal yang dipilih tidak sesuai dengan setting tahun anggaran!");
-                throw ex;
+                throw new Exception("Tanggal yang dipilih tidak sesuai dengan setting tahun anggaran!");
             }
         }
     }
